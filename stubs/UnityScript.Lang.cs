@@ -21,5 +21,10 @@ namespace UnityScript.Lang
 		{
 			return new Array(values.Cast<object>().ToArray());
 		}
+
+		public override string ToString()
+		{
+			return string.Join(",", items);
+		}
 	}
 }
