@@ -65,4 +65,18 @@ public class ScriptsTest
 		Assert.Equal(50, light.intensity);
 		Assert.Equal(50, light.range);
 	}
+
+	[Fact]
+	public void EachRollKeepsAllSixFacesAndIsUndoneByItsOpposite()
+	{
+		foreach (string[] roll in new[] { new[] { "right", "left" }, new[] { "left", "right" }, new[] { "up", "down" }, new[] { "down", "up" } })
+		{
+			rotation.Rotate(roll[0]);
+			Assert.Equal("123456", string.Concat(rotation.currentRotation.ToString().Split(',').OrderBy(face => face)));
+			rotation.Rotate(roll[1]);
+			Assert.Equal("1,2,3,4,5,6", rotation.currentRotation.ToString());
+		}
+		rotation.Rotate("forward");
+		Assert.Equal("1,2,3,4,5,6", rotation.currentRotation.ToString());
+	}
 }

@@ -118,10 +118,10 @@ public class Rotation : MonoBehaviour
 			{
 				0,
 				0,
-				1,
 				0,
 				0,
-				0
+				0,
+				1
 			},
 			new int[]
 			{
