@@ -203,7 +203,8 @@ namespace UnityEngine
 		public static object Load(string path)
 		{
 			string root = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources");
-			string file = Directory.EnumerateFiles(root, "*", SearchOption.AllDirectories).FirstOrDefault(found => Path.ChangeExtension(found, null) == Path.GetFullPath(Path.Combine(root, path)));
+			string wanted = Path.GetFullPath(Path.Combine(root, path));
+			string file = Directory.EnumerateFiles(root, "*", SearchOption.AllDirectories).FirstOrDefault(found => Path.ChangeExtension(found, null) == wanted);
 			if (file == null)
 			{
 				return null;
