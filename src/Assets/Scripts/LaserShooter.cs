@@ -8,7 +8,7 @@ public class LaserShooter : MonoBehaviour
 
 	public new virtual void Start()
 	{
-		mesh = Resources.Load("Assets/Bullet") as Mesh;
+		mesh = Resources.Load("Bullet") as Mesh;
 	}
 
 	public new virtual void Update()
@@ -35,7 +35,7 @@ public class LaserShooter : MonoBehaviour
 		gameObject.GetComponent<Light>().intensity = 50f;
 		gameObject.GetComponent<Light>().range = 50f;
 		gameObject.GetComponent<MeshFilter>().mesh = mesh;
-		gameObject.GetComponent<MeshRenderer>().material = Resources.Load(RuntimeServices.op_Addition("Assets/Materials/Laser", text)) as Material;
+		gameObject.GetComponent<MeshRenderer>().material = Resources.Load(RuntimeServices.op_Addition("Materials/Laser", text)) as Material;
 		gameObject.GetComponent<Rigidbody>().velocity = new Vector3(RuntimeServices.UnboxSingle(x), 0f, RuntimeServices.UnboxSingle(z));
 	}
 
