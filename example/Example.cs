@@ -24,4 +24,5 @@ while ((key = Console.ReadLine()) != null)
 	{
 		Console.WriteLine("Laser " + laser.GetComponent<MeshRenderer>().material.name + " " + laser.GetComponent<Rigidbody>().velocity);
 	}
+	Time.Advance(1 / 60f);
 }

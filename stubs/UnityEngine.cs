@@ -13,6 +13,8 @@ namespace UnityEngine
 
 		public Transform transform;
 
+		public float destroyAt = float.PositiveInfinity;
+
 		List<Component> components = new List<Component>();
 
 		public GameObject(string name, params Type[] types)
@@ -41,6 +43,26 @@ namespace UnityEngine
 		public static GameObject Find(string name)
 		{
 			return all.LastOrDefault(gameObject => gameObject.name == name);
+		}
+	}
+
+	public class Object
+	{
+		public static void Destroy(GameObject obj, float t)
+		{
+			obj.destroyAt = Time.time + t;
+		}
+	}
+
+	public static class Time
+	{
+		public static float time;
+
+		// The engine's part at the end of a frame: moves the clock on and drops the objects whose time is up.
+		public static void Advance(float seconds)
+		{
+			time += seconds;
+			GameObject.all.RemoveAll(gameObject => gameObject.destroyAt <= time);
 		}
 	}
 

@@ -52,7 +52,7 @@ public class ScriptsTest
 	}
 
 	[Fact]
-	public void ALaserStandsAtThePlayerWithTheBulletMeshNoGravityACapsuleAndARedLight()
+	public void ALaserStandsAtThePlayerWithTheBulletMeshNoGravityACapsuleAndARedLightAndIsGoneASecondLater()
 	{
 		GameObject laser = Assert.Single(Frame(0, 1));
 		Assert.Equal(movement.transform.position, laser.transform.position);
@@ -64,6 +64,8 @@ public class ScriptsTest
 		Assert.Equal(new Vector4(1, 0, 0, 1), light.color);
 		Assert.Equal(50, light.intensity);
 		Assert.Equal(50, light.range);
+		Time.Advance(1);
+		Assert.DoesNotContain(laser, GameObject.all);
 	}
 
 	[Fact]

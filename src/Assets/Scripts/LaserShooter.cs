@@ -37,6 +37,7 @@ public class LaserShooter : MonoBehaviour
 		gameObject.GetComponent<MeshFilter>().mesh = mesh;
 		gameObject.GetComponent<MeshRenderer>().material = Resources.Load(RuntimeServices.op_Addition("Materials/Laser", text)) as Material;
 		gameObject.GetComponent<Rigidbody>().velocity = new Vector3(RuntimeServices.UnboxSingle(x), 0f, RuntimeServices.UnboxSingle(z));
+		UnityEngine.Object.Destroy(gameObject, 1f);
 	}
 
 	public new virtual void Main()
