@@ -268,36 +268,35 @@ public class Rotation : MonoBehaviour
 
 	public new virtual void Rotate(object direction)
 	{
-		object obj = direction;
-		if (RuntimeServices.EqualityOperator(obj, "right"))
+		if (RuntimeServices.EqualityOperator(direction, "right"))
 		{
 			rotToPerform = rotateRight;
 			VectorMultiplaction();
-			transform.Rotate((float)90, (float)0, (float)0);
+			transform.Rotate(90f, 0f, 0f);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, "left"))
+		else if (RuntimeServices.EqualityOperator(direction, "left"))
 		{
 			rotToPerform = rotateLeft;
 			VectorMultiplaction();
-			transform.Rotate((float)-90, (float)0, (float)0);
+			transform.Rotate(-90f, 0f, 0f);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, "up"))
+		else if (RuntimeServices.EqualityOperator(direction, "up"))
 		{
 			rotToPerform = rotateUp;
 			VectorMultiplaction();
-			transform.Rotate((float)0, (float)0, (float)90);
+			transform.Rotate(0f, 0f, 90f);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, "down"))
+		else if (RuntimeServices.EqualityOperator(direction, "down"))
 		{
 			rotToPerform = rotateDown;
 			VectorMultiplaction();
-			transform.Rotate((float)0, (float)0, (float)-90);
+			transform.Rotate(0f, 0f, -90f);
 		}
 	}
 
 	public new virtual void VectorMultiplaction()
 	{
-		Array result = (Array)new int[6];
+		Array result = new int[6];
 		for (int row = 0; row < 6; row++)
 		{
 			object rowValue = rotToPerform[row];
