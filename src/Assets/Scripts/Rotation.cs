@@ -271,30 +271,30 @@ public class Rotation : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(direction, "right"))
 		{
 			rotToPerform = rotateRight;
-			VectorMultiplaction();
+			VectorMultiplication();
 			transform.Rotate(90f, 0f, 0f);
 		}
 		else if (RuntimeServices.EqualityOperator(direction, "left"))
 		{
 			rotToPerform = rotateLeft;
-			VectorMultiplaction();
+			VectorMultiplication();
 			transform.Rotate(-90f, 0f, 0f);
 		}
 		else if (RuntimeServices.EqualityOperator(direction, "up"))
 		{
 			rotToPerform = rotateUp;
-			VectorMultiplaction();
+			VectorMultiplication();
 			transform.Rotate(0f, 0f, 90f);
 		}
 		else if (RuntimeServices.EqualityOperator(direction, "down"))
 		{
 			rotToPerform = rotateDown;
-			VectorMultiplaction();
+			VectorMultiplication();
 			transform.Rotate(0f, 0f, -90f);
 		}
 	}
 
-	public new virtual void VectorMultiplaction()
+	public new virtual void VectorMultiplication()
 	{
 		Array result = new int[6];
 		for (int row = 0; row < 6; row++)
