@@ -15,12 +15,12 @@ public class Movement : MonoBehaviour
 			if (new Vector3(Input.GetAxis("Horizontal"), 0f, 0f) == Vector3.right)
 			{
 				GameObject.Find("Cube").GetComponent<Rotation>().Rotate("right");
-				((LaserShooter)gameObject.GetComponent(typeof(LaserShooter))).Shoot(4, 100, (object)0);
+				gameObject.GetComponent<LaserShooter>().Shoot(4, 100, 0);
 			}
 			if (new Vector3(Input.GetAxis("Horizontal"), 0f, 0f) == Vector3.left)
 			{
 				GameObject.Find("Cube").GetComponent<Rotation>().Rotate("left");
-				((LaserShooter)gameObject.GetComponent(typeof(LaserShooter))).Shoot(2, -100, (object)0);
+				gameObject.GetComponent<LaserShooter>().Shoot(2, -100, 0);
 			}
 		}
 		if (new Vector3(0f, 0f, Input.GetAxis("Vertical")) == Vector3.forward || new Vector3(0f, 0f, Input.GetAxis("Vertical")) == Vector3.back)
@@ -29,12 +29,12 @@ public class Movement : MonoBehaviour
 			if (new Vector3(0f, 0f, Input.GetAxis("Vertical")) == Vector3.back)
 			{
 				GameObject.Find("Cube").GetComponent<Rotation>().Rotate("up");
-				((LaserShooter)gameObject.GetComponent(typeof(LaserShooter))).Shoot(5, 0, -100);
+				gameObject.GetComponent<LaserShooter>().Shoot(5, 0, -100);
 			}
 			if (new Vector3(0f, 0f, Input.GetAxis("Vertical")) == Vector3.forward)
 			{
 				GameObject.Find("Cube").GetComponent<Rotation>().Rotate("down");
-				((LaserShooter)gameObject.GetComponent(typeof(LaserShooter))).Shoot(1, 0, 100);
+				gameObject.GetComponent<LaserShooter>().Shoot(1, 0, 100);
 			}
 		}
 	}
