@@ -25,7 +25,6 @@ public class LaserShooter : MonoBehaviour
 			typeof(Rigidbody),
 			typeof(Light)
 		});
-		string text = Convert.ToString(i);
 		gameObject.GetComponent<CapsuleCollider>().height = 1.5f;
 		gameObject.GetComponent<CapsuleCollider>().radius = 0.05f;
 		gameObject.GetComponent<CapsuleCollider>().direction = 1;
@@ -35,7 +34,7 @@ public class LaserShooter : MonoBehaviour
 		gameObject.GetComponent<Light>().intensity = 50f;
 		gameObject.GetComponent<Light>().range = 50f;
 		gameObject.GetComponent<MeshFilter>().mesh = mesh;
-		gameObject.GetComponent<MeshRenderer>().material = Resources.Load(RuntimeServices.op_Addition("Materials/Laser", text)) as Material;
+		gameObject.GetComponent<MeshRenderer>().material = Resources.Load(RuntimeServices.op_Addition("Materials/Laser", Convert.ToString(i))) as Material;
 		gameObject.GetComponent<Rigidbody>().velocity = new Vector3(RuntimeServices.UnboxSingle(x), 0f, RuntimeServices.UnboxSingle(z));
 		UnityEngine.Object.Destroy(gameObject, 1f);
 	}
