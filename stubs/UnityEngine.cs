@@ -32,7 +32,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component
 		{
-			return (T)components.FirstOrDefault(component => component is T);
+			return components.OfType<T>().FirstOrDefault();
 		}
 
 		public static GameObject Find(string name)
